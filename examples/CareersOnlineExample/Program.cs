@@ -1,0 +1,29 @@
+using System;
+using CareersOnlineLibrary.Controller;
+using CareersOnlineLibrary.Entity;
+
+namespace CareersOnlineExample
+{
+    public class Program
+    {
+        private static void Print(string title, NameIDEntityCollection list)
+        {
+            Console.WriteLine(title + ":");
+            foreach (NameIDEntity entity in list)
+            {
+                Console.WriteLine("  " + entity.ID + " " + entity.Name);
+            }
+        }
+
+        public static void Main()
+        {
+            CareersOnlineController controller = new CareersOnlineController();
+            Print("Genders", controller.GetGender());
+            Print("Sectors", controller.GetSectors());
+            Print("Countries", controller.GetCountries());
+            Print("Job types", controller.GetJobTypes());
+            Print("Job levels", controller.GetJobLevels());
+            Print("Company types", controller.GetCompanyTypes());
+        }
+    }
+}

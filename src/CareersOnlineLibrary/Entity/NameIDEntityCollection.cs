@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace CareersOnlineLibrary.Entity
+{
+    public class NameIDEntityCollection : List<NameIDEntity>
+    {
+    }
+}
