@@ -26,3 +26,39 @@ CREATE PROCEDURE GetJobTypes() SELECT t.JobTypeID, t.JobType FROM JobType t ORDE
 CREATE PROCEDURE GetJobLevels() SELECT l.JobLevelID, l.JobLevel FROM JobLevel l ORDER BY l.JobLevelID //
 CREATE PROCEDURE GetCompanyTypes() SELECT c.CompanyTypeID, c.CompanyType FROM CompanyType c ORDER BY c.CompanyTypeID //
 DELIMITER ;
+
+CREATE TABLE TRAProfile (
+  ProfileID INT AUTO_INCREMENT PRIMARY KEY,
+  FirstName VARCHAR(50), LastName VARCHAR(50), Gender VARCHAR(20), EmailAddress VARCHAR(100),
+  ContactNumber VARCHAR(20), Country VARCHAR(100), PassWord VARCHAR(100));
+CREATE TABLE ResumeDocument (ProfileID INT PRIMARY KEY, ResumePath VARCHAR(260) NOT NULL);
+
+DELIMITER //
+CREATE PROCEDURE GetTRAProfile(UserName VARCHAR(100), PassWord VARCHAR(100))
+  SELECT p.ProfileID, p.FirstName, p.LastName, p.ContactNumber, p.EmailAddress
+  FROM TRAProfile p WHERE p.EmailAddress = UserName AND p.PassWord = PassWord //
+CREATE PROCEDURE GetTRAProfileByProfileID(ProfileID INT)
+  SELECT p.ProfileID, p.PassWord, p.FirstName, p.LastName, p.ContactNumber, p.EmailAddress, p.Country, p.Gender
+  FROM TRAProfile p WHERE p.ProfileID = ProfileID //
+CREATE PROCEDURE CreateTRAProfile(FirstName VARCHAR(50), LastName VARCHAR(50), Gender VARCHAR(20),
+  EmailAddress VARCHAR(100), ContactNumber VARCHAR(20), Country VARCHAR(100), PassWord VARCHAR(100), OUT TRAProfileID INT)
+BEGIN
+  INSERT INTO TRAProfile (FirstName, LastName, Gender, EmailAddress, ContactNumber, Country, PassWord)
+  VALUES (FirstName, LastName, Gender, EmailAddress, ContactNumber, Country, PassWord);
+  SET TRAProfileID = LAST_INSERT_ID();
+END //
+CREATE PROCEDURE UpdateTRAProfile(FirstName VARCHAR(50), LastName VARCHAR(50), Gender VARCHAR(20),
+  EmailAddress VARCHAR(100), ContactNumber VARCHAR(20), Country VARCHAR(100), PassWord VARCHAR(100), TRAProfileID INT)
+  UPDATE TRAProfile p SET p.FirstName = FirstName, p.LastName = LastName, p.Gender = Gender, p.EmailAddress = EmailAddress,
+    p.ContactNumber = ContactNumber, p.Country = Country, p.PassWord = PassWord
+  WHERE p.ProfileID = TRAProfileID //
+CREATE PROCEDURE UpdatePassword(NewPassWord VARCHAR(100), PassWord VARCHAR(100), TRAProfileID INT, OUT Successful INT)
+BEGIN
+  UPDATE TRAProfile p SET p.PassWord = NewPassWord WHERE p.ProfileID = TRAProfileID AND p.PassWord = PassWord;
+  SET Successful = ROW_COUNT();
+END //
+CREATE PROCEDURE CreateResumeDocument(ResumePath VARCHAR(260), ProfileID INT)
+  INSERT INTO ResumeDocument (ProfileID, ResumePath) VALUES (ProfileID, ResumePath) //
+CREATE PROCEDURE UpdateResumeDocument(ResumePath VARCHAR(260), ProfileID INT)
+  UPDATE ResumeDocument r SET r.ResumePath = ResumePath WHERE r.ProfileID = ProfileID //
+DELIMITER ;

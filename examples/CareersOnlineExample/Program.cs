@@ -24,6 +24,11 @@ namespace CareersOnlineExample
             Print("Job types", controller.GetJobTypes());
             Print("Job levels", controller.GetJobLevels());
             Print("Company types", controller.GetCompanyTypes());
+
+            TRAProfile member = new TRAProfile { FirstName = "Thandi", LastName = "Moyo", Gender = "Female",
+                Email = "thandi" + Guid.NewGuid().ToString("N") + "@example.com", Country = "Kenya", Password = "secret" };
+            Console.WriteLine("Registered job seeker " + controller.CreateTRAProfile(member));
+            Console.WriteLine("Signed in as " + controller.GetTRAProfile(member.Email, "secret").FirstName);
         }
     }
 }
