@@ -62,3 +62,38 @@ CREATE PROCEDURE CreateResumeDocument(ResumePath VARCHAR(260), ProfileID INT)
 CREATE PROCEDURE UpdateResumeDocument(ResumePath VARCHAR(260), ProfileID INT)
   UPDATE ResumeDocument r SET r.ResumePath = ResumePath WHERE r.ProfileID = ProfileID //
 DELIMITER ;
+
+CREATE TABLE EmployerProfile (
+  EmployerProfileID INT AUTO_INCREMENT PRIMARY KEY,
+  CompanyName VARCHAR(100), CompanyType VARCHAR(50), Location VARCHAR(100), FirstName VARCHAR(50), LastName VARCHAR(50),
+  EmailAddress VARCHAR(100), ContactNumber VARCHAR(20), PassWord VARCHAR(100));
+CREATE TABLE Blog (
+  BlogID INT AUTO_INCREMENT PRIMARY KEY, Name VARCHAR(100), Time DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Title VARCHAR(200), BlogComment TEXT);
+CREATE TABLE Article (
+  ArticleID INT AUTO_INCREMENT PRIMARY KEY, Title VARCHAR(200), ShortDescription VARCHAR(500), FullDescription TEXT,
+  PostedBy VARCHAR(100), Date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP);
+
+DELIMITER //
+CREATE PROCEDURE CreateJobSeekerProfile(CompanyName VARCHAR(100), CompanyType VARCHAR(50), Location VARCHAR(100),
+  FirstName VARCHAR(50), LastName VARCHAR(50), EmailAddress VARCHAR(100), ContactNumber VARCHAR(20), PassWord VARCHAR(100),
+  OUT EmployerProfileID INT)
+BEGIN
+  INSERT INTO EmployerProfile (CompanyName, CompanyType, Location, FirstName, LastName, EmailAddress, ContactNumber, PassWord)
+  VALUES (CompanyName, CompanyType, Location, FirstName, LastName, EmailAddress, ContactNumber, PassWord);
+  SET EmployerProfileID = LAST_INSERT_ID();
+END //
+CREATE PROCEDURE CreateBlogEntry(Name VARCHAR(100), Title VARCHAR(200), BlogComment TEXT, OUT BlogID INT)
+BEGIN
+  INSERT INTO Blog (Name, Title, BlogComment) VALUES (Name, Title, BlogComment);
+  SET BlogID = LAST_INSERT_ID();
+END //
+CREATE PROCEDURE GetTop10Blogs()
+  SELECT b.BlogID, b.Name, b.Time, b.Title, b.BlogComment FROM Blog b ORDER BY b.Time DESC, b.BlogID DESC LIMIT 10 //
+CREATE PROCEDURE GetArticles()
+  SELECT a.ArticleID, a.Title, a.ShortDescription, a.FullDescription, a.PostedBy, a.Date
+  FROM Article a ORDER BY a.Date DESC, a.ArticleID DESC LIMIT 4 //
+CREATE PROCEDURE GetArticleDetails(ArticleID INT)
+  SELECT a.ArticleID, a.Title, a.ShortDescription, a.FullDescription, a.PostedBy, a.Date
+  FROM Article a WHERE a.ArticleID = ArticleID //
+DELIMITER ;

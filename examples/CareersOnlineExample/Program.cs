@@ -29,6 +29,16 @@ namespace CareersOnlineExample
                 Email = "thandi" + Guid.NewGuid().ToString("N") + "@example.com", Country = "Kenya", Password = "secret" };
             Console.WriteLine("Registered job seeker " + controller.CreateTRAProfile(member));
             Console.WriteLine("Signed in as " + controller.GetTRAProfile(member.Email, "secret").FirstName);
+
+            controller.CreateBlogEntry(new Blog { Name = "Thandi", Title = "Hello", BlogComment = "My first post" });
+            foreach (Blog blog in controller.GetTop10Blogs())
+            {
+                Console.WriteLine("Blog " + blog.BlogID + " " + blog.Time + " " + blog.Name + ": " + blog.Title);
+            }
+            foreach (Article article in controller.GetTop4Articles())
+            {
+                Console.WriteLine("Article " + article.ArticleID + " " + article.Date + ": " + article.Title);
+            }
         }
     }
 }
