@@ -24,12 +24,12 @@ namespace CareersOnlineLibrary.Tests
         public void A_registered_job_seeker_is_read_back_by_profile_id()
         {
             TRAProfile member = Register();
+            Assert.NotEqual(member.ProfileID, Register().ProfileID);
             TRAProfile read = controller.GetTRAProfileByProfileID(member.ProfileID);
 
             Assert.True(member.ProfileID > 0);
             Assert.Equal(new[] { "Thandi", "Moyo", "Female", member.Email, "0721234567", "Kenya", "secret1" },
                 new[] { read.FirstName, read.LastName, read.Gender, read.Email, read.ContactNumber, read.Country, read.Password });
-            Assert.NotEqual(member.ProfileID, Register().ProfileID);
         }
 
         [Fact]
@@ -80,6 +80,7 @@ namespace CareersOnlineLibrary.Tests
         public void A_resume_path_is_recorded_then_replaced()
         {
             TRAProfile member = Register();
+            Assert.Equal(1, controller.CreateResumeDocument("/resumes/other.pdf", Register().ProfileID));
 
             Assert.Equal(0, controller.UpdateResumeDocument("/resumes/new.pdf", member.ProfileID));
             Assert.Equal(1, controller.CreateResumeDocument("/resumes/cv.pdf", member.ProfileID));
