@@ -17,8 +17,7 @@ namespace CareersOnlineLibrary.Tests
         {
             var controller = new CareersOnlineController();
 
-            Assert.Equal(new[] { "Male", "Female" }, controller.GetGender().Select(g => g.Name));
-            AssertHas(controller.GetGender(), 2, "Female");
+            Assert.Equal(new[] { "1 Male", "2 Female" }, controller.GetGender().Select(g => g.ID + " " + g.Name));
             AssertHas(controller.GetSectors(), 5, "Information Technology");
             AssertHas(controller.GetCountries(), 4, "South Africa");
             AssertHas(controller.GetJobTypes(), 3, "Contract");
