@@ -203,14 +203,11 @@ namespace CareersOnlineLibrary.DAL
         }
         internal int CreateResumeDocument( string path , int profileID )
         {
-            int succesful = 0;
             this.CommandText = "Careers.CreateResumeDocument";
             this.ClearAllParameters();
             this.AddInParameter("@ResumePath", SqlDbType.VarChar, path);
             this.AddInParameter("@ProfileID", SqlDbType.Int, profileID);
-            succesful += this.ExecuteNonQuery();
-
-            return succesful;
+            return this.ExecuteNonQuery();
         }
 
         internal int UpdateJobSeekerProfile(TRAProfile member)
